@@ -21,12 +21,12 @@ namespace ServerLightReport.Tests
         [Fact]
         public void StartShowsChartFromInitParams()
         {
-            DataSeries series = StartSeries("title=Sales,column=Jan$Feb$Mar,value=20$55$40,type=2");
+            DataSeries series = StartSeries("title=Sales,column=Jan$Feb$Mar,value=20$55.5$40,type=2");
             Assert.Equal(RenderAs.Column, series.RenderAs);
             string[] columns = { "Jan", "Feb", "Mar" };
             Assert.Equal(columns, series.DataPoints.Select(p => p.AxisXLabel));
             Assert.Equal(columns, series.DataPoints.Select(p => p.ToolTipText));
-            Assert.Equal(new double[] { 20, 55, 40 }, series.DataPoints.Select(p => p.YValue));
+            Assert.Equal(new double[] { 20, 55.5, 40 }, series.DataPoints.Select(p => p.YValue));
         }
 
         [Theory]

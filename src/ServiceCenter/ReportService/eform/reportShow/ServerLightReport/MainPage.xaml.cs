@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
@@ -76,7 +77,7 @@ namespace ServerLightReport
             {
                 DataPoint dataPoint = new DataPoint();
                 dataPoint.ToolTipText = tempC[i];
-                dataPoint.YValue = (double)Int32.Parse(tempV[i]);
+                dataPoint.YValue = Double.Parse(tempV[i], CultureInfo.InvariantCulture);
                 dataPoint.AxisXLabel = tempC[i];
                 dataSeries.DataPoints.Add(dataPoint);
             }
