@@ -24,10 +24,10 @@ namespace ServerLightReport
             List<int> datas = new List<int>();
             datas.Add(20);datas.Add(55); datas.Add(40);datas.Add(70); datas.Add(57);datas.Add(12); datas.Add(49);datas.Add(60);
             
-            ShowPie(title,column,value,type);
+            ShowChart(title,column,value,type);
                
         }
-        public void ShowPie(string title,string column,string value,string type)
+        public void ShowChart(string title,string column,string value,string type)
         {
             Chart chart = new Chart();
             chart.Width = 450;
