@@ -34,12 +34,11 @@ namespace ServerLightReport
             chart.Height = 300;
             chart.View3D = true;//设置3D显示
             chart.ToolBarEnabled = true;
-            Title t = new Title();
-            t.Text = title;
-            t.FontSize = 18;
-            FontFamily f = new FontFamily("宋体"); //设置字体
-            t.FontFamily = f;
-            chart.Titles.Add(t);
+            Title chartTitle = new Title();
+            chartTitle.Text = title;
+            chartTitle.FontSize = 18;
+            chartTitle.FontFamily = new FontFamily("宋体"); //设置字体
+            chart.Titles.Add(chartTitle);
             //////////////////////设置坐标轴/////////////
             Axis axisY = new Axis();
             ////////////////////////////////////////////
@@ -71,14 +70,14 @@ namespace ServerLightReport
                     
             }
             dataSeries.LegendText = "X坐标";
-            String[] tempC = column.Split('$');
-            String[] tempV = value.Split('$');
-            for (int i = 0; i < tempC.Length; i++)
+            String[] columns = column.Split('$');
+            String[] values = value.Split('$');
+            for (int i = 0; i < columns.Length; i++)
             {
                 DataPoint dataPoint = new DataPoint();
-                dataPoint.ToolTipText = tempC[i];
-                dataPoint.YValue = Double.Parse(tempV[i], CultureInfo.InvariantCulture);
-                dataPoint.AxisXLabel = tempC[i];
+                dataPoint.ToolTipText = columns[i];
+                dataPoint.YValue = Double.Parse(values[i], CultureInfo.InvariantCulture);
+                dataPoint.AxisXLabel = columns[i];
                 dataSeries.DataPoints.Add(dataPoint);
             }
             //添加到模型到页面布局中
